@@ -67,14 +67,14 @@ namespace NationalInstruments.TestStand.Examples.TransistorCharacterizationSimul
                     break;
             }
             // Example at 25 degrees, below 10 V, Ic = 10: -0.0015*100 + 0.5*10 + 70 = 74.85,
-            // giving 10/74.85 ≈ 0.1336.
+            // giving 10 + 10/74.85 ≈ 10.1336.
             double ICpoly = c2 * collectorCurrent * collectorCurrent
                 + c1 * collectorCurrent
                 + c0;
 
-            // Divides by the polynomial value; at any temperature other than -55, 25 or 125, c0 is
+            // Adds the base current Ic/ICpoly; at any temperature other than -55, 25 or 125, c0 is
             // zero, so a collector current of zero gives 0/0 and the result is NaN.
-            measuredEmitterCurrent = collectorCurrent / ICpoly;
+            measuredEmitterCurrent = collectorCurrent + collectorCurrent / ICpoly;
         }
     }
 }

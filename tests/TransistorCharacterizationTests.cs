@@ -22,9 +22,9 @@ public class TransistorCharacterizationTests
     }
 
     [Theory]
-    [InlineData(-55, 5, 10, 10 / 42.85)]
-    [InlineData(25, 5, 10, 10 / 74.85)]
-    [InlineData(125, 10, 10, 10 / 184.85)]
+    [InlineData(-55, 5, 10, 10 + 10 / 42.85)]
+    [InlineData(25, 5, 10, 10 + 10 / 74.85)]
+    [InlineData(125, 10, 10, 10 + 10 / 184.85)]
     [InlineData(25.5, 5, 0, double.NaN)]
     public void IeFollowsTheTemperatureCase(double temperature, double collectorEmitterVoltage, double collectorCurrent, double expected)
     {
