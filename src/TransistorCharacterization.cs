@@ -8,7 +8,7 @@ namespace NationalInstruments.TestStand.Examples.TransistorCharacterizationSimul
 
     /// <summary> Example of a device driver as a .NET DLL.
     /// </summary>
-    public  class TransistorCharacterization
+    public class TransistorCharacterization
     {
         public static void JunctionTemperature_Simulation(
             bool increaseTemp,
@@ -16,7 +16,7 @@ namespace NationalInstruments.TestStand.Examples.TransistorCharacterizationSimul
             out double measuredTemperature)
         {
 
-            int heatingDirection = increaseTemp ? 1 : (-1);
+            int heatingDirection = increaseTemp ? 1 : -1;
             // Each call moves the reading by a fixed 0.5 degree step, with no upper or lower
             // limit.
             measuredTemperature = currentTemperature + heatingDirection * 0.5;
